@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Reads the saved bullet total and formats it as text.
+/// </summary>
+public class profile_text : MonoBehaviour 
+{
+
+
+	// Use this for initialization
+	void Start () 
+	{
+
+		
+		int a = PlayerPrefs.GetInt("Total_Bullets");
+		
+		string aa = a.ToString();
+						
+		
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+		
+	}
+}
