@@ -26,9 +26,9 @@ public class changecolor : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// PingPong runs 0..duration/2, so t stays in 0..0.5 and never reaches colorEnd; with
-		// duration 2, t peaks at 0.5 after 1 second.
-		float t = Mathf.PingPong(Time.time, duration/2) / duration;
+		// PingPong runs 0..duration, so t goes from 0 to 1 and back; with duration 2, t reaches 1
+		// (colorEnd) after 2 seconds and 0 (colorStart) again after 4.
+		float t = Mathf.PingPong(Time.time, duration) / duration;
 		// Accessing material creates a per-renderer instance, so shared materials are left
 		// untouched.
 		rend.material.color = Color.Lerp(colorStart, colorEnd, t);

@@ -141,7 +141,6 @@ public class menu_scene : MonoBehaviour {
 			truck.SetActive(true);
 			if (GUI.Button (new Rect (Screen.width * 0.9f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty,menu_Skin.customStyles[35])) {	
 				// The right-hand arrow sets color_left and the left-hand arrow sets color_right.
-				// The values are only written here, never read back.
 				truck_color.color_left=1;
 			}
 			if (GUI.Button (new Rect (0, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty,menu_Skin.customStyles[34])) {	

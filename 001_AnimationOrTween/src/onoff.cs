@@ -18,10 +18,6 @@ public class onoff : MonoBehaviour
 		
 	}
 	
-	/// <summary>
-	/// Repeating invokes stop while the object is inactive, so once it turns itself off it stays
-	/// off.
-	/// </summary>
 	void ONOO()
 	{
 		

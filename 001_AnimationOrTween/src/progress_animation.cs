@@ -206,9 +206,8 @@ public class progress_animation : MonoBehaviour
 	void Update () 
 	{
 		
-		// The first band reads Total_Killed while the others read Total_Kills; only one badge flag
-		// is set per frame.
-		if(PlayerPrefs.GetInt("Total_Killed")>=10 && PlayerPrefs.GetInt("Total_Kills")<=15)
+		// Every band reads Total_Kills; only one badge flag is set per frame.
+		if(PlayerPrefs.GetInt("Total_Kills")>=10 && PlayerPrefs.GetInt("Total_Kills")<=15)
 		{
 
 			prog1=true;

@@ -341,6 +341,7 @@ public class CanControlScript : MonoBehaviour
 	void PlayMyAudio()
 	{
 		audio.Play();
+		started = true;
 	}
 	
 	void Update()

@@ -1,19 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Order gives None the value 0, the default for an unset field.
-/// </summary>
-public enum Alignment
-{
-  None,
-  LeftTop,
-  RightTop,
-  LeftBot,
-  RightBot,
-  MiddleTop,
-  MiddleBot,
-}
-
 public enum DecalMode
 {
   /// Use the provided mesh collider for constructing the decal mesh

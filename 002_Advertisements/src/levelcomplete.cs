@@ -92,7 +92,7 @@ public class levelcomplete : MonoBehaviour {
 }
 
 void OnTriggerExit(Collider other) {
-	if (PlayerPrefs.GetInt ("loadlevel")!=2){
+	if (PlayerPrefs.GetInt ("loadlevel")!=4){
 			if (other.gameObject.tag == "Player"){
 						activate_endpoint = 0;
 										activate_endcounter = 0;
@@ -104,7 +104,7 @@ void OnTriggerExit(Collider other) {
 				}
 	}
 	else{
-	// Level 2 resets on the Attach leaving but keeps the canvas and bar shown.
+	// Level 4 resets on the Attach leaving but keeps the canvas and bar shown.
 	if (other.gameObject.tag == "Attach"){
 						activate_endpoint = 0;
 										activate_endcounter = 0;
