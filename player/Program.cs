@@ -101,7 +101,11 @@ public static class Program
 			+ Time.time.ToString("0.00", CultureInfo.InvariantCulture) + ", timeScale " + Time.timeScale + ", volume " + AudioListener.volume);
 		foreach (Drawn d in Engine.Drawn) Console.WriteLine("  " + d);
 		foreach (GameObject go in Engine.Objects)
+		{
 			if (go.activeInHierarchy && go.renderer != null) Console.WriteLine("  object " + go.name + " " + go.renderer.material.color);
+			WheelCollider wheel = go.GetComponent<WheelCollider>();
+			if (wheel != null) Console.WriteLine("  wheel " + go.name + " motorTorque " + wheel.motorTorque + ", brakeTorque " + wheel.brakeTorque + ", steerAngle " + wheel.steerAngle);
+		}
 		if (Engine.Played.Count > 0) Console.WriteLine("played: " + string.Join(", ", Engine.Played));
 		List<string> seen = new List<string>();
 		foreach (string s in Engine.Printed)

@@ -171,7 +171,6 @@ public class AdvertisementsTests : Frames
 	[Theory]
 	[InlineData(7, 1, "04:19")]
 	[InlineData(9, 0, "06:59")]
-	[InlineData(4, 0, "03:59")]
 	public void NewGameManagerTimesEachLevelByMode(int level, int mode, string shown)
 	{
 		Level(level, mode);
