@@ -60,9 +60,7 @@ public static class Program
 				Engine.Frame();
 				break;
 			case "hit":
-				GameObject a = Find(p[1]), b = Find(p[2]);
-				a.SendMessage("OnCollisionEnter", new Collision(b));
-				b.SendMessage("OnCollisionEnter", new Collision(a));
+				Hit(p[1], p[2]);
 				Engine.Frame();
 				break;
 			default:
@@ -78,6 +76,14 @@ public static class Program
 		if (zone == null || !zone.isTrigger) return;
 		a.SendMessage(message, b.GetComponent<Collider>());
 		b.SendMessage(message, zone);
+	}
+
+	/// A collides with B: both hear of it.
+	public static void Hit(string a, string b)
+	{
+		GameObject one = Find(a), other = Find(b);
+		one.SendMessage("OnCollisionEnter", new Collision(other));
+		other.SendMessage("OnCollisionEnter", new Collision(one));
 	}
 
 	static GameObject Find(string name)

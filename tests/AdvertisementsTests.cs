@@ -20,7 +20,7 @@ public class AdvertisementsTests : Frames
 
 	static void Hits(string what, int times)
 	{
-		for (int i = 0; i < times; i++) GameObject.Find("Truck").SendMessage("OnCollisionEnter", new Collision(GameObject.Find(what)));
+		for (int i = 0; i < times; i++) Program.Hit("Truck", what);
 	}
 
 	[Fact]

@@ -272,7 +272,7 @@ public class AnimationOrTweenTests : Frames
 		GameObject chaser = With<trans>("chaser");
 		Run(50);
 		Assert.Equal(10, chaser.transform.position.z, 2);
-		chaser.SendMessage("OnCollisionEnter", new Collision(player));
+		Program.Hit("chaser", "Player");
 		Assert.Contains("Reduce Health", Engine.Printed);
 	}
 

@@ -95,7 +95,7 @@ namespace UnityEngine
 			{
 				foreach (Pending p in invokes.ToArray())
 				{
-					if (p.due > Time.time || !invokes.Contains(p)) continue;
+					if (p.due > Time.time) continue;
 					if (p.rate < 0) invokes.Remove(p); else p.due += p.rate;
 					Call(p.target, p.method);
 				}
@@ -116,7 +116,7 @@ namespace UnityEngine
 
 		static bool Runs(MonoBehaviour b)
 		{
-			return b.enabled && b.gameObject.activeInHierarchy && scene.Contains(b.gameObject);
+			return b.enabled && b.gameObject.activeInHierarchy;
 		}
 
 		static List<MonoBehaviour> Running()
