@@ -119,6 +119,13 @@ public class AdvertisementsTests : Frames
 		Key(KeyCode.N);
 		Assert.Equal(2, PlayerPrefs.GetInt("loadlevel"));
 		Assert.Equal("Level_2", Application.loadedLevelName);
+
+		Level(12);
+		Key(KeyCode.C);
+		Run(10);
+		Assert.True(Shows("button", "more games") && Shows("button", "restart") && Shows("button", "menu"));
+		Key(KeyCode.M);
+		Assert.Equal("Menu", Application.loadedLevelName);
 	}
 
 	[Fact]

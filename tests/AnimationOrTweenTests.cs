@@ -75,8 +75,10 @@ public class AnimationOrTweenTests : Frames
 		Key(KeyCode.Escape);
 		Assert.False(buttons.activeSelf);
 		Assert.True(gameplay_manager.pause_bool);
+		Assert.Equal(0, Time.timeScale);
 
 		gameplay_manager.pause_bool = false;
+		Time.timeScale = 1;
 		PlayerPrefs.SetInt("resume_button", 1);
 		Run(1);
 		Engine.Touches = new[] { new Touch { phase = TouchPhase.Stationary, position = Centre(buttons, "Pause") } };

@@ -80,6 +80,7 @@ public class enemy_trigger : MonoBehaviour
 			// Escape only pauses when not already paused, so holding the key does not repeat.
 			if(!gameplay_manager.pause_bool && Input.GetKey(KeyCode.Escape) )
 		{
+			Time.timeScale=0;
 			Buttons.SetActive(false);
 			gameplay_manager.pause_bool=true;	
 				

@@ -399,7 +399,6 @@ public class NewGameManager : MonoBehaviour
 							PlayerPrefs.SetInt ("unlock_level", 6);
 							PlayerPrefs.SetInt (mode + "level_cleared", 12);
 						}
-						level_clear_ads = true;
 					}
 					GUI.DrawTexture (new Rect ((Screen.width * 0), (Screen.height * 0), Screen.width * 1f, Screen.height * 1f), main_bg);
 					GUI.DrawTexture (new Rect (Screen.width * 0.735f, Screen.height * 0.00f, Screen.width * 0.3f, Screen.height * 0.84f), bg_color);
