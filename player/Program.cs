@@ -24,6 +24,7 @@ public static class Program
 			try
 			{
 				Run(p);
+				if (Engine.LevelLoaded && !Engine.QuitRequested) Engine.Frame();
 			}
 			catch (Exception e)
 			{
@@ -39,9 +40,18 @@ public static class Program
 		switch (p[0])
 		{
 			case "click":
-				Engine.MousePosition = new Vector3(Number(p[1]) * Screen.width, (1 - Number(p[2])) * Screen.height, 0);
+				Engine.MousePosition = Point(p);
 				Engine.MouseHeld = true;
 				Engine.Frame();
+				Engine.MouseHeld = false;
+				Engine.Frame();
+				break;
+			case "press":
+				Engine.MousePosition = Point(p);
+				Engine.MouseHeld = true;
+				Frames(p.Length > 3 ? int.Parse(p[3]) : 1);
+				break;
+			case "release":
 				Engine.MouseHeld = false;
 				Engine.Frame();
 				break;
@@ -64,7 +74,7 @@ public static class Program
 				Engine.Frame();
 				break;
 			default:
-				throw new ArgumentException("commands: click X Y, key K [N], wait N, enter A B, exit A B, hit A B, quit");
+				throw new ArgumentException("commands: click X Y, press X Y [N], release, key K [N], wait N, enter A B, exit A B, hit A B, quit");
 		}
 	}
 
@@ -91,6 +101,12 @@ public static class Program
 		GameObject go = GameObject.Find(name);
 		if (go == null) throw new ArgumentException("no active object " + name);
 		return go;
+	}
+
+	/// X, Y as fractions of the screen from the top left, in pixels from the bottom left.
+	static Vector3 Point(string[] p)
+	{
+		return new Vector3(Number(p[1]) * Screen.width, (1 - Number(p[2])) * Screen.height, 0);
 	}
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }

@@ -46,6 +46,9 @@ namespace UnityEngine
 
 		public static bool QuitRequested { get; internal set; }
 
+		/// True from a level load until the next frame starts: the new scene has not run yet.
+		public static bool LevelLoaded { get; private set; }
+
 		/// The objects of the scene, for the host to show.
 		public static IEnumerable<GameObject> Objects { get { return scene.ToArray(); } }
 
@@ -78,11 +81,13 @@ namespace UnityEngine
 			pendingLevel = -1;
 			Application.loadedLevel = n;
 			Application.loadedLevelName = SceneBuilder(n);
+			LevelLoaded = true;
 		}
 
 		/// One frame: Start, Update, due invokes, LateUpdate and OnGUI, then a pending level load.
 		public static void Frame()
 		{
+			LevelLoaded = false;
 			Time.deltaTime = 0.02f * Time.timeScale;
 			Time.time += Time.deltaTime;
 			unscaledTime += 0.02f;
