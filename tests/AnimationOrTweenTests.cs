@@ -255,14 +255,16 @@ public class AnimationOrTweenTests : Frames
 	}
 
 	[Fact]
-	public void TrailaRotateTakesTheTrucksRotation()
+	public void TrailaRotateMovesTowardTheTruckAndTakesItsRotation()
 	{
 		GameObject truck = new GameObject("truck");
 		truck.transform.position = new Vector3(0, 0, 10);
 		truck.transform.eulerAngles = new Vector3(0, 90, 0);
 		GameObject trailer = With<traila_rotate>("trailer");
-		Run(1);
+		trailer.transform.position = new Vector3(0, 0, -5);
+		Run(50);
 		Assert.Equal(90, trailer.transform.eulerAngles.y, 2);
+		Assert.Equal(-4, trailer.transform.position.z, 2);
 	}
 
 	[Fact]

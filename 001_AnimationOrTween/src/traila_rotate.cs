@@ -37,7 +37,7 @@ check_steer_bool=false;
 		
 		
 		
-		transform.position=Vector3.forward*Time.deltaTime;
+		transform.Translate(Vector3.forward*Time.deltaTime);
 		
 		
 		// The factor of 100 per second makes the blend almost instant at normal frame rates.

@@ -14,8 +14,8 @@ public class woodsticks : MonoBehaviour
 	void Start () 
 	{
 		
-		// With two inequalities this condition is always true, so the wood sound is always chosen.
-		if(PlayerPrefs.GetInt("loadlevel")!=5 || PlayerPrefs.GetInt("loadlevel")!=10)
+		// Levels 5 and 10 use the metal sound; every other level uses the wood sound.
+		if(PlayerPrefs.GetInt("loadlevel")!=5 && PlayerPrefs.GetInt("loadlevel")!=10)
 		{
 			
 		hit_sound=GameObject.Find("wood hit").GetComponent<AudioSource>();
@@ -43,10 +43,10 @@ public class woodsticks : MonoBehaviour
     {	
 		
 		
-	// Wood sound plays on any contact, even from the ignored objects below.
-	if(!GameObject.Find("wood hit").GetComponent<AudioSource>().isPlaying)
+	// The chosen hit sound plays on any contact, even from the ignored objects below.
+	if(!hit_sound.isPlaying)
 		{
-			GameObject.Find("wood hit").GetComponent<AudioSource>().Play();
+			hit_sound.Play();
 		}
 		
 		
