@@ -27,6 +27,9 @@ public class AdvertisementsTests : Frames
 	public void CanControlScriptDrivesBrakesAndShiftsToReverse()
 	{
 		CanControlScript car = Driving();
+		Assert.True(car.rearSmoke.emit);
+		Run(1);
+		Assert.True(car.rearSmoke.emit);
 		Key(KeyCode.W);
 		foreach (WheelCollider wheel in new[] { car.FL, car.FR, car.RL, car.RR })
 			Assert.Equal(car.torque_value * Time.fixedDeltaTime, wheel.motorTorque, 3);
@@ -176,8 +179,8 @@ public class AdvertisementsTests : Frames
 	}
 
 	[Theory]
-	[InlineData(7, 1, "04:19")]
-	[InlineData(9, 0, "06:59")]
+	[InlineData(7, 1, "04:29")]
+	[InlineData(9, 0, "07:04")]
 	public void NewGameManagerTimesEachLevelByMode(int level, int mode, string shown)
 	{
 		Level(level, mode);
@@ -191,12 +194,8 @@ public class AdvertisementsTests : Frames
 	{
 		GameObject prefab = new GameObject("level one");
 		prefab.SetActive(false);
-		gameplay_manager game = With<gameplay_manager>("manager").GetComponent<gameplay_manager>();
-		game.gameplay_skin = Scenes.Skin(11);
-		game.level1_prefab = prefab;
-		PlayerPrefs.SetInt("loadlevel", 1);
 		PlayerPrefs.SetInt("Mode", 1);
-		Run(1);
+		StartGameplayManager(prefab);
 		Assert.NotNull(GameObject.Find("level one(Clone)"));
 		Assert.Equal(0, Time.timeScale);
 		Key(KeyCode.M);
@@ -207,6 +206,22 @@ public class AdvertisementsTests : Frames
 		Key(KeyCode.N);
 		Assert.Equal(2, PlayerPrefs.GetInt("loadlevel"));
 		Assert.Equal(2, Application.loadedLevel);
+
+		// Replaying level 1 after level 3 was cleared keeps 3.
+		Engine.Reset();
+		PlayerPrefs.SetInt("prolevel_cleared", 3);
+		StartGameplayManager(prefab);
+		Key(KeyCode.C);
+		Assert.Equal(3, PlayerPrefs.GetInt("prolevel_cleared"));
+	}
+
+	static void StartGameplayManager(GameObject level1_prefab)
+	{
+		gameplay_manager game = With<gameplay_manager>("manager").GetComponent<gameplay_manager>();
+		game.gameplay_skin = Scenes.Skin(11);
+		game.level1_prefab = level1_prefab;
+		PlayerPrefs.SetInt("loadlevel", 1);
+		Run(1);
 	}
 
 	[Fact]

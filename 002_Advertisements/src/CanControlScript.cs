@@ -398,7 +398,7 @@ public class CanControlScript : MonoBehaviour
 		
 		// Rear smoke is on while the car runs and speed is between -10 and TopSpeed. Otherwise it
 		// is turned off.
-		if(CurrentSpeed <= TopSpeed && CurrentSpeed >= -10f && rearSmoke.emit == false && carON)
+		if(CurrentSpeed <= TopSpeed && CurrentSpeed >= -10f && carON)
 		{
 			rearSmoke.emit = true;
 		}

@@ -152,7 +152,7 @@ public class NewGameManager : MonoBehaviour
             if (PlayerPrefs.GetInt("Mode") == 0)
                 GoalTimer = amateurGameTimes[6];
             else
-                GoalTimer = 260;
+                GoalTimer = proGameTimes[6];
         }
         else if (PlayerPrefs.GetInt("loadlevel") == 8)
         {
@@ -164,9 +164,9 @@ public class NewGameManager : MonoBehaviour
         else if (PlayerPrefs.GetInt("loadlevel") == 9)
         {
             if (PlayerPrefs.GetInt("Mode") == 0)
-                GoalTimer = 420;
+                GoalTimer = amateurGameTimes[8];
             else
-                GoalTimer = 290;
+                GoalTimer = proGameTimes[8];
         }
         else if (PlayerPrefs.GetInt("loadlevel") == 10)
         {
@@ -395,8 +395,8 @@ public class NewGameManager : MonoBehaviour
 							PlayerPrefs.SetInt (mode + "level_cleared", 11);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 12) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 12) {
-							PlayerPrefs.SetInt ("unlock_level", 6);
+						if (PlayerPrefs.GetInt ("unlock_level") == 11) {
+							PlayerPrefs.SetInt ("unlock_level", 12);
 							PlayerPrefs.SetInt (mode + "level_cleared", 12);
 						}
 					}
@@ -432,7 +432,7 @@ public class NewGameManager : MonoBehaviour
 						}
 					} else {
 						if (GUI.Button (new Rect (Screen.width * 0.6f, (Screen.height * 0.85f),
-						                          Screen.width * 0.22f, Screen.height * 0.15f), "", gameplay_skin.customStyles [10]) || Input.GetKey (KeyCode.N)) {
+						                          Screen.width * 0.22f, Screen.height * 0.15f), "", gameplay_skin.customStyles [10]) || Input.GetKeyDown (KeyCode.N)) {
 							Application.OpenURL ("market://developer?id=Sample+Studio");
 						}
 					}

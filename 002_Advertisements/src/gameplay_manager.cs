@@ -562,12 +562,13 @@ loading_style.fontSize=Screen.width*75/1000;
 			if (level_clear_ads == false) {
 				print ("level clear ads");
 				PlayerPrefs.SetInt ("adss_clear",1);
+				// Only a level past the saved one is written, so replaying an earlier level keeps
+				// the progress.
+				if (PlayerPrefs.GetInt ("loadlevel") > PlayerPrefs.GetInt (mode+"level_cleared")) {
 				if (PlayerPrefs.GetInt ("loadlevel") == 1)
 				{
 					// The key is built from the difficulty, so each mode keeps its own progress,
-					// for example "amateurlevel_cleared" or "prolevel_cleared". The value is
-					// always the level just played, so replaying an earlier level writes the lower
-					// number.
+					// for example "amateurlevel_cleared" or "prolevel_cleared".
 					PlayerPrefs.SetInt (mode+"level_cleared", 1);
 				} else if (PlayerPrefs.GetInt ("loadlevel") == 2)
 				{
@@ -603,6 +604,7 @@ loading_style.fontSize=Screen.width*75/1000;
 				{
 					PlayerPrefs.SetInt (mode+"level_cleared", 12);
 				}
+				}
 				level_clear_ads = true;
 
 			}
@@ -636,7 +638,7 @@ print ("load level 3");
 				}
 				}
 		} 
-		else if (GUI.Button (new Rect (Screen.width * 0.6f, Screen.height * 0.85f, Screen.width * 0.22f, Screen.height * 0.15f), "", gameplay_skin.customStyles [10])||Input.GetKey(KeyCode.N)) {
+		else if (GUI.Button (new Rect (Screen.width * 0.6f, Screen.height * 0.85f, Screen.width * 0.22f, Screen.height * 0.15f), "", gameplay_skin.customStyles [10])||Input.GetKeyDown(KeyCode.N)) {
 			Application.OpenURL ("https://store.example/developer/sample-studio/id000000000");
 			}
 			if (GUI.Button (new Rect (Screen.width*0.37f, Screen.height*0.85f, Screen.width*0.22f, Screen.height*0.15f), "", gameplay_skin.customStyles [6])||Input.GetKey(KeyCode.L)) {
