@@ -166,16 +166,19 @@ public class AdvertisementsTests : Frames
 	}
 
 	[Fact]
-	public void NewGameManagerUnlocksOnlyFromThePreviousLevel()
+	public void NewGameManagerUnlocksOnlyFromThePreviousLevelOfItsMode()
 	{
-		PlayerPrefs.SetInt("unlock_level", 1);
+		Level(1);
+		Key(KeyCode.C);
 		Level(3);
 		Key(KeyCode.C);
-		Assert.Equal(0, PlayerPrefs.GetInt("amateurlevel_cleared"));
+		Assert.Equal(1, PlayerPrefs.GetInt("amateurlevel_cleared"));
+		Level(1, 1);
+		Key(KeyCode.C);
+		Assert.Equal(1, PlayerPrefs.GetInt("prolevel_cleared"));
 		Level(2, 1);
 		Key(KeyCode.C);
 		Assert.Equal(2, PlayerPrefs.GetInt("prolevel_cleared"));
-		Assert.Equal(2, PlayerPrefs.GetInt("unlock_level"));
 	}
 
 	[Theory]

@@ -335,68 +335,68 @@ public class NewGameManager : MonoBehaviour
 						level_clear_activate = false;
 					}
 
-					// unlock_level only advances when it equals the previous level. Replaying an
-					// earlier level therefore leaves progress unchanged.
+					// Each mode keeps its own unlock_level, which only advances when it equals the
+					// previous level. Replaying an earlier level therefore leaves progress unchanged.
 					if (PlayerPrefs.GetInt ("loadlevel") == 1) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 0) {
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 0) {
 							PlayerPrefs.SetInt (mode + "level_cleared", 1);
-							PlayerPrefs.SetInt ("unlock_level", 1);
+							PlayerPrefs.SetInt (mode + "unlock_level", 1);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 2) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 1) {
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 1) {
 							PlayerPrefs.SetInt (mode + "level_cleared", 2);
-							PlayerPrefs.SetInt ("unlock_level", 2);
+							PlayerPrefs.SetInt (mode + "unlock_level", 2);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 3) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 2) {
-							PlayerPrefs.SetInt ("unlock_level", 3);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 2) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 3);
 							PlayerPrefs.SetInt (mode + "level_cleared", 3);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 4) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 3) {
-							PlayerPrefs.SetInt ("unlock_level", 4);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 3) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 4);
 							PlayerPrefs.SetInt (mode + "level_cleared", 4);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 5) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 4) {
-							PlayerPrefs.SetInt ("unlock_level", 5);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 4) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 5);
 							PlayerPrefs.SetInt (mode + "level_cleared", 5);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 6) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 5) {
-							PlayerPrefs.SetInt ("unlock_level", 6);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 5) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 6);
 							PlayerPrefs.SetInt (mode + "level_cleared", 6);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 7) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 6) {
-							PlayerPrefs.SetInt ("unlock_level", 7);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 6) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 7);
 							PlayerPrefs.SetInt (mode + "level_cleared", 7);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 8) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 7) {
-							PlayerPrefs.SetInt ("unlock_level", 8);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 7) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 8);
 							PlayerPrefs.SetInt (mode + "level_cleared", 8);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 9) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 8) {
-							PlayerPrefs.SetInt ("unlock_level", 9);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 8) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 9);
 							PlayerPrefs.SetInt (mode + "level_cleared", 9);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 10)
 					{
-						if (PlayerPrefs.GetInt ("unlock_level") == 9) 
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 9) 
 						{
-							PlayerPrefs.SetInt ("unlock_level", 10);
+							PlayerPrefs.SetInt (mode + "unlock_level", 10);
 							PlayerPrefs.SetInt (mode + "level_cleared", 10);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 11) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 10) {
-							PlayerPrefs.SetInt ("unlock_level", 11);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 10) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 11);
 							PlayerPrefs.SetInt (mode + "level_cleared", 11);
 						}
 					} else if (PlayerPrefs.GetInt ("loadlevel") == 12) {
-						if (PlayerPrefs.GetInt ("unlock_level") == 11) {
-							PlayerPrefs.SetInt ("unlock_level", 12);
+						if (PlayerPrefs.GetInt (mode + "unlock_level") == 11) {
+							PlayerPrefs.SetInt (mode + "unlock_level", 12);
 							PlayerPrefs.SetInt (mode + "level_cleared", 12);
 						}
 					}
