@@ -3,9 +3,10 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs of 001_AnimationOrTween, one test a job, each through the stand-in's frames.
+/// The jobs of the menu and of the small scripts on scene objects, one test a job, each through
+/// the stand-in's frames.
 /// </summary>
-public class AnimationOrTweenTests : Frames
+public class SceneObjectTests : Frames
 {
 	[Fact]
 	public void Car22ParkedFlagsCarTwo()

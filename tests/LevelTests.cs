@@ -2,10 +2,10 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The jobs of 002_Advertisements in the level scenes that player/ builds, then the rules they
-/// rest on.
+/// The jobs of the truck, the level managers and the parking zone in the level scenes that
+/// player/ builds, then the rules they rest on.
 /// </summary>
-public class AdvertisementsTests : Frames
+public class LevelTests : Frames
 {
 	static CanControlScript Truck() { return GameObject.Find("Truck").GetComponent<CanControlScript>(); }
 
