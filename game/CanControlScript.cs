@@ -148,8 +148,8 @@ public class CanControlScript : MonoBehaviour
 	bool nextLevelUnlocked=false;
 	
 	int marks=0;
-	bool positive1 = false;
-	float val1;
+	bool circleAlphaPositive = false;
+	float circleAlpha;
 	GameObject playerAudio;
 	Behaviour haloLight1;
 	Behaviour haloLight2;
@@ -170,8 +170,8 @@ public class CanControlScript : MonoBehaviour
 	{
 		gameplay_manager = GameObject.Find ("gameplay_manager").GetComponent<NewGameManager> ();
 		
-		positive1 = false;
-		val1 = 1f;
+		circleAlphaPositive = false;
+		circleAlpha = 1f;
 
 		if (Application.loadedLevel == 8) {
 			check_buttons_true();
@@ -938,16 +938,16 @@ public class CanControlScript : MonoBehaviour
 		gameplay_manager.gameover_bool = true;
 	}
 	
-	void OnCollisionEnter(Collision box)
+	void OnCollisionEnter(Collision collision)
 	{
-		if(box.gameObject.tag != "IgnoreCollision")
+		if(collision.gameObject.tag != "IgnoreCollision")
 		{
 			
 			// With loadlevel 1, contact with CityTerrain does no damage. Otherwise every collision
 			// not tagged IgnoreCollision counts.
-			if(PlayerPrefs.GetInt("loadlevel") == 1 && box.gameObject.name != "CityTerrain"){
+			if(PlayerPrefs.GetInt("loadlevel") == 1 && collision.gameObject.name != "CityTerrain"){
 				
-				print("Name of "+box.gameObject.name);
+				print("Name of "+collision.gameObject.name);
 				audio.PlayOneShot(CarCrash);
 				// Each collision costs 15 of 100 health. After 7 hits it would be -5, so it is
 				// clamped to 0.
@@ -961,8 +961,8 @@ public class CanControlScript : MonoBehaviour
 			
 				PlaySound(CarCrash);
 			}else if(PlayerPrefs.GetInt("loadlevel") != 1){
-				print(box.gameObject.tag);
-				print("Name of "+box.gameObject.name);
+				print(collision.gameObject.tag);
+				print("Name of "+collision.gameObject.name);
 				audio.PlayOneShot(CarCrash);
 				truckHealth-=15;
 				truckHealthLerp = true;
@@ -987,21 +987,21 @@ public class CanControlScript : MonoBehaviour
 		}
 
 		if (PlayerPrefs.GetInt ("restart_button1") != 1 && carON == false && gameplay_manager.gameover_bool == false && gameplay_manager.level_clear_bool==false && gameplay_manager.pause_bool==false && gameplay_manager.mission_objective == false) {
-			if (positive1) {
-				val1 = Mathf.Lerp (val1, 1.2f, 0.02f);
+			if (circleAlphaPositive) {
+				circleAlpha = Mathf.Lerp (circleAlpha, 1.2f, 0.02f);
 				
-				if (val1 >= 1f) {
-					positive1 = false;
+				if (circleAlpha >= 1f) {
+					circleAlphaPositive = false;
 				}
 				
 			} else {
-				val1 = Mathf.Lerp (val1, -0.2f, 0.02f);
-				if (val1 <= 0) {
-					positive1 = true;
+				circleAlpha = Mathf.Lerp (circleAlpha, -0.2f, 0.02f);
+				if (circleAlpha <= 0) {
+					circleAlphaPositive = true;
 				}
 			}
 			
-			GUI.color = new Color (1, 1, 1, val1);
+			GUI.color = new Color (1, 1, 1, circleAlpha);
 			GUI.DrawTexture (new Rect (Screen.width * 0.55f, Screen.height * 0.8f,
 				                Screen.width * 0.15f, Screen.height * 0.2f), circle);
 			

@@ -5,14 +5,14 @@ using UnityEngine;
 /// </summary>
 public class onoff : MonoBehaviour
 {
-	bool yes;
+	bool shown;
 	
 		
 	
 	// Use this for initialization
 	void Start () 
 	{
-		yes=true;
+		shown=true;
 		// Runs after one second, then every second after.
 		InvokeRepeating("ONOO",1,1);
 		
@@ -21,9 +21,9 @@ public class onoff : MonoBehaviour
 	void ONOO()
 	{
 		
-		yes=!yes;
+		shown=!shown;
 		
-		if(yes)
+		if(shown)
 		{
 			gameObject.SetActive(true);
 		}

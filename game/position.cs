@@ -9,12 +9,12 @@ public class position : MonoBehaviour
 	
 	public Transform trailaa;
 	
-	bool check_book ;
+	bool make_solid ;
 	
 		// Use this for initialization
 	void Start () 
 	{
-		check_book=false;
+		make_solid=false;
 		// Until followw runs, the collider keeps its trigger setting, so it cannot push against
 		// things it overlaps at start.
 		Invoke("followw",5);
@@ -24,7 +24,7 @@ public class position : MonoBehaviour
 	
 	void followw()
 	{
-		check_book=true;
+		make_solid=true;
 		
 	}
 	
@@ -37,7 +37,7 @@ public class position : MonoBehaviour
 		// Copies rotation as well, so the object matches trailaa exactly each frame.
 		gameObject.transform.eulerAngles=trailaa.rotation.eulerAngles;		
 		
-		if(check_book)
+		if(make_solid)
 		{
 			gameObject.GetComponent<BoxCollider>().isTrigger=false;
 

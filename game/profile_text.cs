@@ -12,9 +12,7 @@ public class profile_text : MonoBehaviour
 	{
 
 		
-		int a = PlayerPrefs.GetInt("Total_Bullets");
-		
-		string aa = a.ToString();
+		string total_bullets = PlayerPrefs.GetInt("Total_Bullets").ToString();
 						
 		
 	}

@@ -19,10 +19,10 @@ public class raycast_check : MonoBehaviour
 	{
 		
 		
-		Vector3 side = transform.TransformDirection(Vector3.forward);
+		Vector3 forward = transform.TransformDirection(Vector3.forward);
 		
 		// Casting along -forward checks the rear; hits show as red lines in the Scene view.
-		if (Physics.Raycast (transform.position, -side, out hit))
+		if (Physics.Raycast (transform.position, -forward, out hit))
 		{
 			Debug.Log("hit with" +hit.collider.tag);
 		   	Debug.DrawLine (transform.position, hit.point, Color.red);
